@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class config : MonoBehaviour {
+	public bool splash = true, back, answReturn;
+
+	/// <summary>
+	/// Keeps the RAM object, and so these flags, across level loads.
+	/// </summary>
+	void Awake () {
+		DontDestroyOnLoad(gameObject);
+	}
+}
