@@ -16,7 +16,7 @@ public class Program {
 	public static string Row (int row) {
 		return string.Join(" ", Enumerable.Range(0, 3).Select(j => Get(row + ":" + j).GetComponent<TextMesh>().text));
 	}
-	static GameObject Kept () {
+	static GameObject Shared () {
 		GameObject song = Make("Menu_song"), background = Make("background", null, false);
 		song.AddComponent<AudioSource>();
 		song.AddComponent<Undead>();
@@ -33,7 +33,7 @@ public class Program {
 		fade_exm fade = Make("logo", splash).AddComponent<fade_exm>();
 		fade.gameObject.AddComponent<OTSprite>();
 		splash.AddComponent<AjustScreen>().front_position = 5;
-		fade.gamaMenu = Kept();
+		fade.gamaMenu = Shared();
 		fade.title = Make("title", null, false);
 		Make("button", fade.title).AddComponent<OTSprite>().gameObject.AddComponent<splashbutton>();
 		fade.gameScores = Make("scores", null, false);
@@ -44,7 +44,7 @@ public class Program {
 		splash.SetActive(true);
 	}
 	public static void GameMenu () {
-		Kept().SetActive(true);
+		Shared().SetActive(true);
 	}
 	static void Load (string level) {
 		Application.LoadLevel(level);
