@@ -57,7 +57,7 @@ public class Program {
 		Load("Splash");
 		for (int frame = 1; frame <= 257; frame++) {
 			GameObject.Frame();
-			if (frame % 15 == 2) Console.WriteLine("frame " + frame + ": logo alpha " + Get("logo").GetComponent<OTSprite>().alpha.ToString("0.00") + ", title shown " + Get("title").activeSelf + ", button alpha " + Get("button").GetComponent<OTSprite>().alpha.ToString("0.00"));
+			if (frame % 15 == 2) Console.WriteLine("frame " + frame + ": logo " + Get("logo").GetComponent<OTSprite>().alpha.ToString("0.00") + ", title " + Get("title").activeSelf + ", button " + Get("button").GetComponent<OTSprite>().alpha.ToString("0.00"));
 		}
 		Get("button").SendMessage("OnMouseDown");
 		Load(Application.loadedLevelName);

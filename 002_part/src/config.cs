@@ -4,7 +4,7 @@ public class config : MonoBehaviour {
 	public bool splash = true, back, answReturn;
 
 	/// <summary>
-	/// Keeps the RAM object, and so these flags, across level loads.
+	/// Keeps the RAM object and its flags across level loads.
 	/// </summary>
 	void Awake () {
 		DontDestroyOnLoad(gameObject);
