@@ -29,6 +29,11 @@ public class ScriptTests {
 		Assert.Equal(new Vector3(0, 0, 5), Get("Splash").transform.position);
 		foreach (string quad in new[] { "background", "Splash" })
 			Assert.Equal(new Vector3(800, 480, 1), Get(quad).transform.localScale);
+		Fitscreen turned = Make("turned", null, false).AddComponent<Fitscreen>();
+		Screen.width = 480;
+		turned.gameObject.SetActive(true);
+		Screen.width = 800;
+		Assert.Equal(480, turned.transform.localScale.x);
 	}
 
 	[Fact]
@@ -40,16 +45,17 @@ public class ScriptTests {
 	}
 
 	[Theory]
-	[InlineData("normal", "01:30", 1, "01:00 01:30 02:00")]
-	[InlineData("normal", "02:00", 1, "01:00 02:00 03:00")]
-	[InlineData("normal", "", 1, "01:00 02:00 03:00")]
+	[InlineData("normal", "02:30", 1, "01:00 02:00 02:30")]
+	[InlineData("normal", "02:00", 1, "01:00 02:00 --:--")]
+	[InlineData("normal", "", 1, "01:00 02:00 --:--")]
 	[InlineData("hard", "00:30", 2, "00:30 01:00 02:00")]
 	[InlineData("", "00:30", 0, "00:30 01:00 02:00")]
 	public void TimeIsRankedIntoItsRow (string difficulty, string time, int row, string expected) {
-		for (int j = 0; j < 3; j++) PlayerPrefs.SetString(row + ":" + j, "0" + (j + 1) + ":00");
+		for (int j = 0; j < 2; j++) PlayerPrefs.SetString(row + ":" + j, "0" + (j + 1) + ":00");
 		PlayerPrefs.SetString("difficulty", difficulty);
 		PlayerPrefs.SetString("time", time);
 		ram.splash = false;
+		System.Globalization.CultureInfo.CurrentCulture = new("de-DE");
 		Splash();
 		for (int r = 0; r < 3; r++) Assert.Equal(r == row ? expected : "--:-- --:-- --:--", Row(r));
 	}

@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Globalization;
 public class Display_Scores : MonoBehaviour
 {
 	public GameObject[] clone;
@@ -43,14 +44,14 @@ public class Display_Scores : MonoBehaviour
 	{         
 		// "mm:ss" becomes a float by swapping the colon, e.g. "01:30" is 1.30 and ranks ahead of
 		// "02:05" (2.05).
-		float s= float.Parse(PlayerPrefs.GetString("time").Replace(":","."));   
+		float s= float.Parse(PlayerPrefs.GetString("time").Replace(":","."), CultureInfo.InvariantCulture);   
 		float s2;   
 		for(int i=0;i<3;i++){       
 			if(PlayerPrefs.GetString(dif+":"+i)=="--:--" || PlayerPrefs.GetString(dif+":"+i)==string.Empty){         
 				s2=99.99f;       
 			}       
 			else{          
-				s2= float.Parse(PlayerPrefs.GetString(dif+":"+i).Replace(":","."));       
+				s2= float.Parse(PlayerPrefs.GetString(dif+":"+i).Replace(":","."), CultureInfo.InvariantCulture);       
 			}       
 			if(s<s2){         
 				// Shifting from the bottom up drops third place without overwriting a time still

@@ -7,11 +7,13 @@ using UnityEngine;
 public class Fitscreen : MonoBehaviour {
 	public float position;
 	
-	float _screen_width = Screen.width;
-	float _screen_height = Screen.height;
+	float _screen_width;
+	float _screen_height;
 
 	// Use this for initialization
 	void Awake () {	
+		_screen_width = Screen.width;
+		_screen_height = Screen.height;
 		transform.position = new Vector3 (0, 0, position);
 		transform.localScale = new Vector3 (_screen_width, _screen_height, 1);			
 	}
