@@ -5,11 +5,9 @@ public class Display_Scores : MonoBehaviour
 	public GameObject[] clone;
 	void Awake()
 	{
-		float h = Screen.height;
-		float w = Screen.width;
 		for(int i=0;i<3;i++){
 		      for (int j=0;j<3;j++){
-		            // Empty slots get the "--:--" placeholder, which score_short ranks as 99.99 so
+		            // Empty slots get the "--:--" placeholder, which score_sort ranks as 99.99 so
 		            // any real time beats it.
 		            if (PlayerPrefs.GetString(i+":"+j)==string.Empty){ 
 		                  PlayerPrefs.SetString(i+":"+j,"--:--");
@@ -19,15 +17,15 @@ public class Display_Scores : MonoBehaviour
 
 		if(PlayerPrefs.GetString("time")!=string.Empty){
 		      if(PlayerPrefs.GetString("difficulty")=="hard"){
-		            score_short(2);
+		            score_sort(2);
 		      }
 		      else if(PlayerPrefs.GetString("difficulty")=="normal"){
-		            score_short(1);
+		            score_sort(1);
 		      }
 		      else{
 		            // Any other difficulty value, including an empty one, counts as the easiest
 		            // row.
-		            score_short(0);
+		            score_sort(0);
 		      }
 
 		}
@@ -40,7 +38,7 @@ public class Display_Scores : MonoBehaviour
 		      }
 		}
 	}
-	void score_short(int dif)
+	void score_sort(int dif)
 	{         
 		// "mm:ss" becomes a float by swapping the colon, e.g. "01:30" is 1.30 and ranks ahead of
 		// "02:05" (2.05).
