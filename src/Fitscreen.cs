@@ -6,15 +6,10 @@ using UnityEngine;
 /// </summary>
 public class Fitscreen : MonoBehaviour {
 	public float position;
-	
-	float _screen_width;
-	float _screen_height;
 
 	// Use this for initialization
 	void Awake () {	
-		_screen_width = Screen.width;
-		_screen_height = Screen.height;
 		transform.position = new Vector3 (0, 0, position);
-		transform.localScale = new Vector3 (_screen_width, _screen_height, 1);			
+		transform.localScale = new Vector3 (Screen.width, Screen.height, 1);			
 	}
 }
